@@ -15,7 +15,6 @@ public class PaddleAI : MonoBehaviour
 
     void FixedUpdate()
     {
-        // Moves to the ball's full position each physics step, so paddleMoveSpeed is never used.
-        rb.MovePosition(ballrb.position);
+        rb.MovePosition(new Vector2(rb.position.x, Mathf.MoveTowards(rb.position.y, ballrb.position.y, paddleMoveSpeed * Time.deltaTime)));
     }
 }

@@ -67,12 +67,13 @@ public class ballMovement : MonoBehaviour
         if (collision.gameObject.tag.Equals("Block Right"))
         {
             scoreManager.instance.AddPlayerPoint();
+            scoreManager.instance.ResetGame();
         }
 
         if (collision.gameObject.tag.Equals("Block Left"))
         {
             scoreManager.instance.AddAIPoint();
-            // Reloading the scene resets the ball; the player scoring does not restart the round.
+            // Reloading the scene resets the ball.
             scoreManager.instance.ResetGame();
         }
     }
